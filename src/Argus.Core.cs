@@ -7,6 +7,13 @@ namespace Fenvorio.Argus
 	#region Affix Rule Classes
 	
 	/// <summary>
+	/// The value type of AffixRuleCollection; nothing reads a member of it yet.
+	/// </summary>
+	internal class AffixRule
+	{
+	}
+	
+	/// <summary>
 	/// Keys use the default case-sensitive string comparer, and Add throws on a duplicate key while
 	/// the indexer replaces the existing rule.
 	/// </summary>

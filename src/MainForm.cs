@@ -85,8 +85,8 @@ namespace Fenvorio.Argus
             this.Text = "Argus v" + Application.ProductVersion + "ß Beta";
             this.Top = this._Settings.FormTop;
             this.Left = this._Settings.FormLeft;
-            this.Width = this._Settings.FormWidth;
-            this.Height = this._Settings.FormHeight;
+            this.Width = Math.Max(this._Settings.FormWidth, this.MinimumSize.Width);
+            this.Height = Math.Max(this._Settings.FormHeight, this.MinimumSize.Height);
 
             if (this._Settings.FormMaximized)
             {
@@ -861,7 +861,7 @@ namespace Fenvorio.Argus
                         {
                             foreach (StateListviewScope entry in state.ListviewScope)
                             {
-                                if ((this.cboFilterTemplate.FindStringExact(entry.FilterTemplate) > 0 || entry.FilterTemplate.Length == 0))
+                                if ((this.cboFilterTemplate.FindStringExact(entry.FilterTemplate) >= 0 || entry.FilterTemplate.Length == 0))
                                 {
                                     if (entry.Information.StartsWith("Include") || entry.Information.StartsWith("Exclude"))
                                     {

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenvorio.Argus.Tests
+{
+    public class FormTests
+    {
+        static T Control<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Click(Form form, string name)
+        {
+            form.GetType().GetMethod(name + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void FilterTemplateManagerLoadsSortsClonesAndResets()
+        {
+            List<FilterTemplate> templates = new List<FilterTemplate>();
+            templates.Add(new FilterTemplate("Text files", "*.txt|*.csv", "b*"));
+            templates.Add(new FilterTemplate("Only includes", "*.log"));
+            templates.Add(new FilterTemplate("Alpha"));
+
+            using (FilterTemplateManagerForm form = new FilterTemplateManagerForm(templates))
+            {
+                ComboBox combo = Control<ComboBox>(form, "cboFilterTemplate");
+                ListBox includes = Control<ListBox>(form, "lstIncludes");
+                TextBox name = Control<TextBox>(form, "txtTemplateName");
+
+                Assert.Same(templates, form.FilterTemplates);
+                Assert.Equal(new[] { "Alpha", "Only includes", "Text files" }, templates.Select(t => t.Name));
+                Assert.Equal("Alpha", name.Text);
+
+                combo.SelectedIndex = 2;
+                Assert.Equal(new object[] { "*.txt", "*.csv" }, includes.Items.Cast<object>());
+                Assert.Equal("b*", Control<ListBox>(form, "lstExcludes").Items[0]);
+
+                Click(form, "btnClone");
+                Assert.Equal("Copy of Text files", name.Text);
+                Assert.Equal(2, includes.Items.Count);
+
+                Click(form, "btnAddNew");
+                Assert.Empty(includes.Items);
+                Click(form, "btnReset");
+                Assert.Equal("Text files", name.Text);
+                Assert.Equal(2, includes.Items.Count);
+                Assert.Equal(3, templates.Count);
+            }
+        }
+
+        [Fact]
+        public void SearchTemplateManagerLoadsAndKeepsModesExclusive()
+        {
+            SearchTemplate phonetic = new SearchTemplate();
+            phonetic.Name = "Phonetic";
+            phonetic.Exact = false;
+            phonetic.Phonetic = true;
+            phonetic.PhoneticExact = true;
+            SearchTemplate exact = new SearchTemplate();
+            exact.Name = "Exact";
+            List<SearchTemplate> templates = new List<SearchTemplate> { phonetic, exact };
+
+            using (SearchTemplateManagerForm form = new SearchTemplateManagerForm(templates))
+            {
+                ComboBox combo = Control<ComboBox>(form, "cboSearchTemplate");
+                CheckBox chkExact = Control<CheckBox>(form, "chkExact");
+                CheckBox chkPhonetic = Control<CheckBox>(form, "chkPhonetic");
+
+                Assert.Same(templates, form.SearchTemplates);
+                Assert.Equal("Exact", templates[0].Name);
+                Assert.True(chkExact.Checked);
+
+                combo.SelectedIndex = 1;
+                Assert.True(chkPhonetic.Checked);
+                Assert.True(Control<CheckBox>(form, "chkPhoneticExact").Checked);
+                Assert.False(chkExact.Checked);
+                Assert.False(chkExact.Enabled);
+
+                Click(form, "btnClone");
+                Assert.Equal("Copy of Phonetic", Control<TextBox>(form, "txtTemplateName").Text);
+
+                Click(form, "btnAddNew");
+                Assert.False(chkPhonetic.Checked);
+                Assert.True(chkExact.Enabled);
+                chkExact.Checked = true;
+                Assert.False(chkPhonetic.Enabled);
+
+                Click(form, "btnReset");
+                Assert.True(chkPhonetic.Checked);
+                Assert.Equal(2, templates.Count);
+            }
+        }
+
+        [Fact]
+        public void MacroEditorListsAndLoadsTheCallersMacros()
+        {
+            List<Macro> macros = new List<Macro>();
+            macros.Add(new Macro("Launch File", "%assoc%", ""));
+            macros.Add(new Macro("Echo", "/bin/sh", "-c \"echo %match% %line% %col%\""));
+
+            using (MacroEditorForm form = new MacroEditorForm(macros))
+            {
+                ComboBox combo = Control<ComboBox>(form, "cboMacro");
+
+                Assert.Same(macros, form.Macros);
+                Assert.Equal(new object[] { "Launch File", "Echo" }, combo.Items.Cast<object>());
+                Assert.Equal("%assoc%", Control<TextBox>(form, "txtApplication").Text);
+
+                combo.SelectedIndex = 1;
+                Assert.Equal("Echo", Control<TextBox>(form, "txtMacroName").Text);
+                Assert.Equal("/bin/sh", Control<TextBox>(form, "txtApplication").Text);
+                Assert.Equal("-c \"echo %match% %line% %col%\"", Control<TextBox>(form, "txtArguments").Text);
+
+                Click(form, "btnAddNew");
+                Assert.Equal("", Control<TextBox>(form, "txtApplication").Text);
+                Assert.Equal(2, macros.Count);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsPictureAndVersion()
+        {
+            using (AboutForm form = new AboutForm())
+            {
+                Assert.NotNull(Control<PictureBox>(form, "picAbout").Image);
+                string version = typeof(AboutForm).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+                Assert.Equal("Version " + version, Control<Label>(form, "lblVersion").Text);
+            }
+        }
+    }
+}
