@@ -81,13 +81,13 @@ namespace Fenvorio.Argus
                     txtTemplateName.Text = filterTemplate.Name;
                     lstIncludes.Items.Clear();
                     // Filters are stored as one '|' separated string, for example "*.txt|*.log"
-                    // becomes the two items "*.txt" and "*.log".
-                    foreach (string filter in filterTemplate.IncludeFilter.Split('|'))
+                    // becomes the two items "*.txt" and "*.log"; an empty filter gives no item.
+                    foreach (string filter in filterTemplate.IncludeFilter.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         lstIncludes.Items.Add(filter);
                     }
                     lstExcludes.Items.Clear();
-                    foreach (string filter in filterTemplate.ExcludeFilter.Split('|'))
+                    foreach (string filter in filterTemplate.ExcludeFilter.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         lstExcludes.Items.Add(filter);
                     }

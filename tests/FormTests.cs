@@ -36,6 +36,7 @@ namespace Fenvorio.Argus.Tests
                 Assert.Same(templates, form.FilterTemplates);
                 Assert.Equal(new[] { "Alpha", "Only includes", "Text files" }, templates.Select(t => t.Name));
                 Assert.Equal("Alpha", name.Text);
+                Assert.Empty(includes.Items);
 
                 combo.SelectedIndex = 2;
                 Assert.Equal(new object[] { "*.txt", "*.csv" }, includes.Items.Cast<object>());
