@@ -15,7 +15,9 @@ namespace Fenvorio.Argus.Tests
         {
             string file = Path.GetTempFileName();
             File.WriteAllText(file, text);
-            return new WordCollection(file);
+            WordCollection dictionary = new WordCollection(file);
+            File.Delete(file);
+            return dictionary;
         }
 
         static SpellingTools Tools(WordCollection dictionary)
