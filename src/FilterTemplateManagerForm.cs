@@ -165,6 +165,14 @@ namespace Fenvorio.Argus
                 {
                     if (editTemplate.Name == cboFilterTemplate.Text)
                     {
+                        foreach (FilterTemplate otherTemplate in _FilterTemplates)
+                        {
+                            if (otherTemplate != editTemplate && otherTemplate.Name.ToUpper() == txtTemplateName.Text.ToUpper())
+                            {
+                                MessageBox.Show("The name of this template is not unique!\r\nPlease modify the name and try again.", "Argus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return;
+                            }
+                        }
                         editTemplate.Name = txtTemplateName.Text;
                         editTemplate.IncludeFilter = "";
                         editTemplate.ExcludeFilter = "";
@@ -179,6 +187,10 @@ namespace Fenvorio.Argus
                             editTemplate.ExcludeFilter += item + "|";
                         }
                         editTemplate.ExcludeFilter = editTemplate.ExcludeFilter.TrimEnd('|');
+                        // Rebuilds the combo box so that it shows the new name, and selects the
+                        // template again.
+                        UpdateFilterTemplates();
+                        cboFilterTemplate.SelectedIndex = cboFilterTemplate.FindStringExact(editTemplate.Name);
                         MessageBox.Show("The template was succesfully saved.", "Argus", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         _Changed = false;
                         return;
@@ -364,9 +376,13 @@ namespace Fenvorio.Argus
             {
                 if (MessageBox.Show("Save changes before closing?", "Argus", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    // Runs the normal save handler, including its checks and messages. The dialog
-                    // result below is set whatever the save does.
+                    // Runs the normal save handler, including its checks and messages. A save
+                    // that is refused leaves the dialog open with the edits.
                     btnSave.PerformClick();
+                    if (_Changed)
+                    {
+                        return;
+                    }
                 }
             }
             // Setting DialogResult closes the modal dialog, and the caller then reads

@@ -171,6 +171,7 @@ namespace Fenvorio.Argus
             process = new Process();
             process.StartInfo = info;
             process.Start();
+            process.Dispose();
         }
 
         // Tries to load macros from Argus.Macros file
@@ -815,6 +816,7 @@ namespace Fenvorio.Argus
                 {
                     fStream = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     bFormatter = new BinaryFormatter();
+                    bFormatter.Binder = new StateBinder();
 
                     State state = (State)bFormatter.Deserialize(fStream);
 
@@ -1332,7 +1334,11 @@ namespace Fenvorio.Argus
                 }
             }
 
-            // Add to our list of files to search
+            // Add to our list of files to search, unless the scan was cancelled
+            if (e.Cancel)
+            {
+                return;
+            }
             foreach (string file in paths)
             {
                 if (!this._FilesToSearch.Contains(file))
@@ -2385,6 +2391,7 @@ namespace Fenvorio.Argus
                 this._Settings.FormLeft = this.Left;
                 this._Settings.FormWidth = this.Width;
                 this._Settings.FormHeight = this.Height;
+                this._Settings.FormMaximized = false;
                 SaveSettings();
             }
             else if(!this._FormInitializing && this.WindowState == FormWindowState.Maximized)
@@ -2405,6 +2412,7 @@ namespace Fenvorio.Argus
                 this._Settings.FormLeft = this.Left;
                 this._Settings.FormWidth = this.Width;
                 this._Settings.FormHeight = this.Height;
+                this._Settings.FormMaximized = false;
                 SaveSettings();
             }
             else if (!this._FormInitializing && this.WindowState == FormWindowState.Maximized)

@@ -610,6 +610,13 @@ namespace Fenvorio.Argus
          foreach (SearchTemplate t in _SearchTemplates) {
             if (_EditExisting) {
                if (t.Name == cboSearchTemplate.Text) {
+                  foreach (SearchTemplate other in _SearchTemplates) {
+                     if (other != t && other.Name.ToUpper() == txtTemplateName.Text.ToUpper()) {
+                        MessageBox.Show("The name of this template is not unique!" + "\r\n" + "Please modify the name and try again.", "Argus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                     }
+                  }
+
                   t.Name = txtTemplateName.Text;
                   t.BadChars = chkBadChars.Checked;
                   t.CaseSensitive = chkCaseSensitive.Checked;
@@ -625,6 +632,10 @@ namespace Fenvorio.Argus
                   t.WholeWords = chkWholeWords.Checked;
                   t.RegularExpressions = chkRegEx.Checked;
                   t.RegExCaseSensitive = chkRegExCase.Checked;
+
+                  // Rebuilds the combo so that it shows the new name, and selects the template again.
+                  UpdateSearchTemplates();
+                  cboSearchTemplate.SelectedIndex = cboSearchTemplate.FindStringExact(t.Name);
 
                   MessageBox.Show("The template was succesfully saved.", "Argus", MessageBoxButtons.OK, MessageBoxIcon.Information);
                   _Changed = false;
@@ -728,10 +739,12 @@ namespace Fenvorio.Argus
       private void btnClose_Click(object sender, System.EventArgs e)
       {
          // Saving is triggered through PerformClick, so the same validation applies; if validation
-         // fails or the name is a duplicate, the dialog still closes with OK and the edits are
-         // lost.
+         // fails or the name is a duplicate, the dialog stays open with the edits.
          if (_Changed && MessageBox.Show("Save changes before closing?", "Argus", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             btnSave.PerformClick();
+            if (_Changed) {
+               return;
+            }
          }
          DialogResult = DialogResult.OK;
       }
@@ -875,7 +888,7 @@ namespace Fenvorio.Argus
             chkPhoneticNear.Checked = false;
             chkPhoneticNear.Enabled = false;
          } else {
-            chkPhoneticNear.Enabled = true;
+            chkPhoneticNear.Enabled = chkPhonetic.Checked;
          }
 
          _Changed = true;
@@ -887,7 +900,7 @@ namespace Fenvorio.Argus
             chkPhoneticExact.Checked = false;
             chkPhoneticExact.Enabled = false;
          } else {
-            chkPhoneticExact.Enabled = true;
+            chkPhoneticExact.Enabled = chkPhonetic.Checked;
          }
 
          _Changed = true;

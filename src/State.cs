@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 namespace Fenvorio.Argus
 {
@@ -145,4 +146,25 @@ namespace Fenvorio.Argus
             }
         }
 
+    /// <summary>
+    /// Lets File > Open saved state bring back only the types that a state is made of, so a state
+    /// file from someone else can hold nothing else.
+    /// </summary>
+    class StateBinder : SerializationBinder
+    {
+        static readonly Type[] _Types = { typeof(State), typeof(StateListviewScope), typeof(StateListviewResults),
+            typeof(List<string>), typeof(List<StateListviewScope>), typeof(List<StateListviewResults>) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            foreach (Type type in _Types)
+            {
+                if (type.FullName == typeName)
+                {
+                    return type;
+                }
+            }
+            throw new SerializationException("A saved state can't hold " + typeName + ".");
+        }
+    }
 }

@@ -19,6 +19,30 @@ namespace Fenvorio.Argus.Tests
             form.GetType().GetMethod(name + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Runs a click and answers each message box that it shows with the next answer.
+        /// </summary>
+        static void Answering(Form form, string name, params DialogResult[] answers)
+        {
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open.GetType().DeclaringType == typeof(MessageBox) && open.Visible)
+                    {
+                        open.DialogResult = queue.Dequeue();
+                    }
+                }
+            };
+            timer.Start();
+            Click(form, name);
+            timer.Dispose();
+            Assert.Empty(queue);
+        }
+
         [Fact]
         public void FilterTemplateManagerLoadsSortsClonesAndResets()
         {
@@ -52,6 +76,13 @@ namespace Fenvorio.Argus.Tests
                 Assert.Equal("Text files", name.Text);
                 Assert.Equal(2, includes.Items.Count);
                 Assert.Equal(3, templates.Count);
+
+                // A rename is saved in place, and saving it again changes the same template.
+                name.Text = "Texts";
+                Answering(form, "btnSave", DialogResult.OK);
+                Assert.Equal("Texts", combo.Text);
+                Answering(form, "btnSave", DialogResult.OK);
+                Assert.Equal(new[] { "Alpha", "Only includes", "Texts" }, templates.Select(t => t.Name));
             }
         }
 
@@ -95,6 +126,27 @@ namespace Fenvorio.Argus.Tests
                 Click(form, "btnReset");
                 Assert.True(chkPhonetic.Checked);
                 Assert.Equal(2, templates.Count);
+
+                // A rename is saved in place; saving it again and Reset keep to that template.
+                TextBox name = Control<TextBox>(form, "txtTemplateName");
+                name.Text = "Sounds like";
+                Answering(form, "btnSave", DialogResult.OK);
+                Answering(form, "btnSave", DialogResult.OK);
+                Click(form, "btnReset");
+                Assert.Equal("Sounds like", name.Text);
+                Assert.Equal(new[] { "Exact", "Sounds like" }, templates.Select(t => t.Name));
+
+                // Another template's name is refused, whatever its case.
+                name.Text = "EXACT";
+                Answering(form, "btnSave", DialogResult.OK);
+                Assert.Equal(new[] { "Exact", "Sounds like" }, templates.Select(t => t.Name));
+
+                // Closing with a save that is refused keeps the dialog and its edits open.
+                form.Show();
+                Click(form, "btnAddNew");
+                Answering(form, "btnClose", DialogResult.Yes, DialogResult.OK);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal("New Search Template", name.Text);
             }
         }
 

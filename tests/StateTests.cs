@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
@@ -9,7 +10,7 @@ namespace Fenvorio.Argus.Tests
     public class StateTests
     {
         [Fact]
-        public void StateComesBackThroughBinaryFormatter()
+        public void StateComesBackThroughBinaryFormatterAndNothingElse()
         {
             State state = new State("Extensive", "All but executables", new List<string> { "/tmp/data/words.txt" });
             state.ListviewScope.Add(new StateListviewScope("/tmp/data", "Include subfolders", "All but executables"));
@@ -19,7 +20,10 @@ namespace Fenvorio.Argus.Tests
             MemoryStream stream = new MemoryStream();
             new BinaryFormatter().Serialize(stream, state);
             stream.Position = 0;
-            State loaded = (State)new BinaryFormatter().Deserialize(stream);
+            // Open saved state reads with this binder.
+            BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new StateBinder();
+            State loaded = (State)formatter.Deserialize(stream);
 
             Assert.Equal("Extensive", loaded.SearchTemplate);
             Assert.Equal("All but executables", loaded.FilterTemplate);
@@ -29,6 +33,12 @@ namespace Fenvorio.Argus.Tests
             StateListviewResults result = loaded.ListviewResults[0];
             Assert.Equal(new[] { "/tmp/data", "words.txt", "2", "5", "71.43%", "recieve" },
                 new[] { result.Folder, result.Filename, result.Line, result.Column, result.Score, result.Match });
+
+            // A file that holds something else, such as the macros, is refused as it is read.
+            stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, new List<Macro> { new Macro("Launch File", "%assoc%", "") });
+            stream.Position = 0;
+            Assert.Throws<SerializationException>(() => formatter.Deserialize(stream));
         }
 
         [Fact]
