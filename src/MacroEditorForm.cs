@@ -90,7 +90,7 @@ namespace Fenvorio.Argus
         }
 
         /// <summary>
-        /// A macro needs a name and an application. A new name must be unique, without regard to
+        /// A macro needs a name and an application. The name must be unique, without regard to
         /// case; in edit mode the macro is found by the combo box text, so a rename updates it.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
@@ -113,6 +113,14 @@ namespace Fenvorio.Argus
                 {
                     if (editMacro.Name == cboMacro.Text)
                     {
+                        foreach (Macro otherMacro in _Macros)
+                        {
+                            if (otherMacro != editMacro && otherMacro.Name.ToUpper() == txtMacroName.Text.ToUpper())
+                            {
+                                MessageBox.Show("The name of this macro is not unique!\r\nPlease modify the name and try again.", "Argus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return;
+                            }
+                        }
                         editMacro.Name = txtMacroName.Text;
                         editMacro.Application = txtApplication.Text;
                         editMacro.Arguments = txtArguments.Text;
@@ -167,7 +175,12 @@ namespace Fenvorio.Argus
             {
                 if (MessageBox.Show("Save changes before closing?", "Argus", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    // A save that is refused leaves the dialog open with the edits.
                     btnSave.PerformClick();
+                    if (_Changed)
+                    {
+                        return;
+                    }
                 }
             }
             this.DialogResult = DialogResult.OK;

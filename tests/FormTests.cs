@@ -170,6 +170,13 @@ namespace Fenvorio.Argus.Tests
                 Assert.Equal("/bin/sh", Control<TextBox>(form, "txtApplication").Text);
                 Assert.Equal("-c \"echo %match% %line% %col%\"", Control<TextBox>(form, "txtArguments").Text);
 
+                // Another macro's name is refused, and closing with that refused save stays open.
+                Control<TextBox>(form, "txtMacroName").Text = "launch file";
+                form.Show();
+                Answering(form, "btnClose", DialogResult.Yes, DialogResult.OK);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal("Echo", macros[1].Name);
+
                 Click(form, "btnAddNew");
                 Assert.Equal("", Control<TextBox>(form, "txtApplication").Text);
                 Assert.Equal(2, macros.Count);
