@@ -258,10 +258,7 @@ namespace Fenvorio.Argus
             // 
             this.cmnuRemoveAllResults.Image = global::Fenvorio.Argus.Properties.Resources.delete_x16_h;
             this.cmnuRemoveAllResults.Name = "cmnuRemoveAllResults";
-            this.cmnuRemoveAllResults.ShortcutKeys = ((System.Windows.Forms.Keys)((((((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Back)
-                        | System.Windows.Forms.Keys.MButton)
-                        | System.Windows.Forms.Keys.RButton))));
+            this.cmnuRemoveAllResults.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Delete)));
             this.cmnuRemoveAllResults.Size = new System.Drawing.Size(184, 22);
             this.cmnuRemoveAllResults.Text = "Remove &all";
             this.cmnuRemoveAllResults.Click += new System.EventHandler(this.cmnuRemoveAllResults_Click);
