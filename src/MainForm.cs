@@ -2343,7 +2343,7 @@ namespace Fenvorio.Argus
 
         private void cboSearchTerm_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Return)
             {
                 btnSearch.PerformClick();
             }
