@@ -857,7 +857,7 @@ namespace Fenvorio.Argus
                             this.cboFilterTemplate.SelectedIndex = this.cboFilterTemplate.FindStringExact(state.FilterTemplate);
                         }
 
-                        ListViewItem item, item2;
+                        ListViewItem item;
 
                         if (state.ListviewScope.Count > 0)
                         {
@@ -875,10 +875,10 @@ namespace Fenvorio.Argus
                                     else
                                     {
 
-                                        item2 = this.lvwScope.Items.Add(entry.Folder);
-                                        item2.SubItems.Add(entry.Information);
-                                        item2.SubItems.Add(entry.FilterTemplate);
-                                        item2.Group = this.lvwScope.Groups["grpFiles"];
+                                        item = this.lvwScope.Items.Add(entry.Folder);
+                                        item.SubItems.Add(entry.Information);
+                                        item.SubItems.Add(entry.FilterTemplate);
+                                        item.Group = this.lvwScope.Groups["grpFiles"];
 
                                     }
 
