@@ -49,7 +49,7 @@ namespace Fenvorio.Argus
             this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.cmnuLvwScope = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.cmnuRemoveAllResults = new System.Windows.Forms.ToolStripMenuItem();
+            this.cmnuRemoveAllScope = new System.Windows.Forms.ToolStripMenuItem();
             this.cmnuLvwResults = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.cmnuMacros = new System.Windows.Forms.ToolStripMenuItem();
             this.cmnuMacroEditor = new System.Windows.Forms.ToolStripMenuItem();
@@ -250,18 +250,18 @@ namespace Fenvorio.Argus
             // cmnuLvwScope
             // 
             this.cmnuLvwScope.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.cmnuRemoveAllResults});
+            this.cmnuRemoveAllScope});
             this.cmnuLvwScope.Name = "cmnuLvwScope";
             this.cmnuLvwScope.Size = new System.Drawing.Size(185, 26);
             // 
-            // cmnuRemoveAllResults
+            // cmnuRemoveAllScope
             // 
-            this.cmnuRemoveAllResults.Image = global::Fenvorio.Argus.Properties.Resources.delete_x16_h;
-            this.cmnuRemoveAllResults.Name = "cmnuRemoveAllResults";
-            this.cmnuRemoveAllResults.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Delete)));
-            this.cmnuRemoveAllResults.Size = new System.Drawing.Size(184, 22);
-            this.cmnuRemoveAllResults.Text = "Remove &all";
-            this.cmnuRemoveAllResults.Click += new System.EventHandler(this.cmnuRemoveAllResults_Click);
+            this.cmnuRemoveAllScope.Image = global::Fenvorio.Argus.Properties.Resources.delete_x16_h;
+            this.cmnuRemoveAllScope.Name = "cmnuRemoveAllScope";
+            this.cmnuRemoveAllScope.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Delete)));
+            this.cmnuRemoveAllScope.Size = new System.Drawing.Size(184, 22);
+            this.cmnuRemoveAllScope.Text = "Remove &all";
+            this.cmnuRemoveAllScope.Click += new System.EventHandler(this.cmnuRemoveAllScope_Click);
             // 
             // cmnuLvwResults
             // 
@@ -944,7 +944,7 @@ namespace Fenvorio.Argus
         private ToolStripMenuItem mnuAbout;
         private Button btnSearch;
         private ContextMenuStrip cmnuLvwScope;
-        private ToolStripMenuItem cmnuRemoveAllResults;
+        private ToolStripMenuItem cmnuRemoveAllScope;
         private ComboBox cboSearchTerm;
         private ToolStripMenuItem mnuDictionary;
         private ContextMenuStrip cmnuLvwResults;

@@ -2423,7 +2423,7 @@ namespace Fenvorio.Argus
 
         }
 
-        private void cmnuRemoveAllResults_Click(object sender, System.EventArgs e)
+        private void cmnuRemoveAllScope_Click(object sender, System.EventArgs e)
         {
             this.lvwScope.Items.Clear();
             this._FilesToSearch.Clear();
