@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Xml.Schema;
-using System.Xml.XPath;
 
 namespace Fenvorio.Argus
 {

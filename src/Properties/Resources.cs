@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Xml.Schema;
-using System.Xml.XPath;
 
 namespace Fenvorio.Argus.Properties {
     /// <summary>
