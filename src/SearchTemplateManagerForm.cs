@@ -7,7 +7,7 @@ namespace Fenvorio.Argus
 
    internal class SearchTemplateManagerForm : System.Windows.Forms.Form, System.IDisposable
    {
-      private System.ComponentModel.IContainer components;
+      private System.ComponentModel.IContainer components = null;
       private System.Windows.Forms.Label label1;
       private System.Windows.Forms.ComboBox cboSearchTemplate;
       private System.Windows.Forms.Button btnAddNew;
